@@ -9,6 +9,7 @@ public class Portfolio : System.Web.UI.Page
 {
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        Classes.Functions.SetCurrentPage(Master, "hlPortfolio");
         Control ContentPanel = Classes.Functions.RecursiveFindControl(this, "MainContentPanel");
         // The cast throws if a control named MainContentPanel is not a Panel.
         if(ContentPanel != null)
@@ -20,6 +21,7 @@ public class AboutUs : System.Web.UI.Page
 {
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        Classes.Functions.SetCurrentPage(Master, "hlAboutUs");
         Control ContentPanel = Classes.Functions.RecursiveFindControl(this, "MainContentPanel");
         if (ContentPanel != null)
             ((Panel)ContentPanel).BackColor = System.Drawing.Color.FromName("#bf1e2d");
@@ -38,6 +40,7 @@ public class Index : System.Web.UI.Page
 {
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        Classes.Functions.SetCurrentPage(Master, "hlIndex");
 
     }
 }
@@ -46,6 +49,7 @@ public class ContactUs : System.Web.UI.Page
 {
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        Classes.Functions.SetCurrentPage(Master, "hlContactUs");
         Control ContentPanel = Classes.Functions.RecursiveFindControl(this, "MainContentPanel");
         if (ContentPanel != null)
             ((Panel)ContentPanel).BackColor = System.Drawing.Color.White;
@@ -56,6 +60,7 @@ public class Services : System.Web.UI.Page
 {
     protected void Page_Load(object sender, System.EventArgs e)
     {
+        Classes.Functions.SetCurrentPage(Master, "hlServices");
         Control ContentPanel = Classes.Functions.RecursiveFindControl(this, "MainContentPanel");
         if (ContentPanel != null)
             ((Panel)ContentPanel).BackColor = System.Drawing.Color.FromName("#f1592a");

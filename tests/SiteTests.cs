@@ -45,8 +45,11 @@ public class SiteTests : IClassFixture<SiteHost>
     [InlineData("Services", "background-color:#f1592a;")]
     [InlineData("Portfolio", "background-color:White;")]
     [InlineData("ContactUs", "background-color:White;")]
-    public void PageLoadColoursThePanel(string page, string panel)
+    public void PageLoadColoursThePanelAndMarksItsLink(string page, string panel)
     {
-        Assert.Contains(panel, site.Get(page));
+        string html = site.Get(page);
+        Assert.Contains(panel, html);
+        Assert.Matches("id=\"ctl00_hl" + page + "\" onclick=\"return false;\"[^>]*color:#b00f2d", html);
+        Assert.Equal(html.IndexOf("return false;"), html.LastIndexOf("return false;"));
     }
 }
