@@ -111,7 +111,7 @@ namespace Classes
         // Check Email Address Format //
         public static bool CheckEmail(string EmailAddress)
         {
-            string emailFormat = @"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
+            string emailFormat = @"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
             if (Regex.IsMatch(EmailAddress, emailFormat))
             {
                 return true;

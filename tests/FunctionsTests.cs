@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Xunit;
@@ -35,8 +36,11 @@ public class FunctionsTests
     [Fact]
     public void CheckEmailNeedsATopLevelDomain()
     {
-        Assert.True(Classes.Functions.CheckEmail("info@example.co.uk"));
+        Assert.True(Classes.Functions.CheckEmail("first.last@example.co.uk"));
         Assert.False(Classes.Functions.CheckEmail("info@example"));
         Assert.False(Classes.Functions.CheckEmail(""));
+        Task<bool> noAt = Task.Run(() => Classes.Functions.CheckEmail(new string('a', 40)));
+        Assert.True(noAt.Wait(5000));
+        Assert.False(noAt.Result);
     }
 }
